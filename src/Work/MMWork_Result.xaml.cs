@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+using BelneLia.LanroVex.MMControls;
+using BelneLia.AspenCxs;
+using BelneLia.AspenCxs.CxsViewModel;
+using Microsoft.Practices.Unity;
+using BelneLia.LanroVex.Localization;
+
+namespace BelneLia.LanroVex.MMForms.Streams.Work
+{
+    /// <summary>
+    /// Interaction logic for MMWork_Result.xaml
+    /// </summary>
+    [System.Runtime.InteropServices.ProgId("MMWork.MMWork_Result")]
+    public partial class MMWork_Result : MMTabTemplate
+    {
+        public MMWork_Result()
+        {
+            // The view model type is set before InitializeComponent so that bindings built while
+            // the XAML loads find it.
+            this.ViewModelType = typeof(BelneLia.LanroVex.MMForms.Streams.Work.MMWork_Result_ViewModel);
+            InitializeComponent();
+        }
+    }
+}
