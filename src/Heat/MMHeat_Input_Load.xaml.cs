@@ -1,4 +1,4 @@
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.WpfControls.Engineering;
 using System.Runtime.InteropServices;

@@ -1,5 +1,6 @@
 using BelneLia.AspenCxs;
 using BelneLia.AspenCxs.CxsViewModel;
+using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Streams.Heat
 {

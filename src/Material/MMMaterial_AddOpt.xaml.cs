@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using Microsoft.Practices;

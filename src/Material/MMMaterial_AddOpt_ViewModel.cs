@@ -1,5 +1,5 @@
 using System;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using System.Windows.Input;

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Input;
-using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ViewData;
+using BelneLia.AspenCxs;
+using BelneLia.AspenCxs.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 using BelneLia.LanroVex.Localization;

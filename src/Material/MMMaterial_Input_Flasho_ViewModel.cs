@@ -1,4 +1,4 @@
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 namespace BelneLia.LanroVex.MMForms.Streams.Material
 {

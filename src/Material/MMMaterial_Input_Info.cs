@@ -1,5 +1,5 @@
 namespace BelneLia.LanroVex.MMForms.Streams.Material {
-    using BelneLia.CydaRa.CxsViewModel;
+    using BelneLia.AspenCxs.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
     using System.Windows;
     using System.Windows.Automation;

@@ -1,6 +1,6 @@
 namespace BelneLia.LanroVex.MMForms.Streams.Material {
-    using BelneLia.BravilioCxs.CxsViewModel;
-    using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+    using BelneLia.AspenCxs.CxsViewModel;
+    using BelneLia.AspenCxs.CxsViewModel.ViewData;
     using BelneLia.LanroVex.Localization;
     using BelneLia.LanroVex.MMControls;
     using System;

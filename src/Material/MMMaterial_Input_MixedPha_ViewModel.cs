@@ -1,5 +1,6 @@
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ViewData;
+using BelneLia.AspenCxs;
+using BelneLia.AspenCxs.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;

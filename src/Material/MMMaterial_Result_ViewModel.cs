@@ -1,5 +1,5 @@
-using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.WpfControls.Engineering;
 using System;

@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Streams.Material
