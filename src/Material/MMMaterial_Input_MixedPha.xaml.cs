@@ -9,6 +9,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
     /// <summary>
     /// Interaction logic for MMMaterial_Input_MixedPha.xaml
     /// </summary>
+    [System.Runtime.InteropServices.ProgId("MMMaterial.MMMaterial_Input_MixedPha")]
     public partial class MMMaterial_Input_MixedPha : MMTabPage
     {
         /// <summary>

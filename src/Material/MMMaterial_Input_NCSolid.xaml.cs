@@ -12,6 +12,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 	/// <summary>
 	/// Interaction logic for MMMaterial_Input_NCSolid.xaml
 	/// </summary>
+	[System.Runtime.InteropServices.ProgId("MMMaterial.MMMaterial_Input_NCSolid")]
 	public partial class MMMaterial_Input_NCSolid : MMTabPage
 	{
 		public MMMaterial_Input_NCSolid()

@@ -9,6 +9,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
     /// <summary>
     /// Interaction logic for MMMaterial_Input_ConvSol.xaml
     /// </summary>
+    [ProgId("MMMaterial.MMMaterial_Input_ConvSol")]
     public partial class MMMaterial_Input_ConvSol : MMTabPage
     {
         public MMMaterial_Input_ConvSol()
