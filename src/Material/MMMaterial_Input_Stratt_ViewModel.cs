@@ -30,8 +30,8 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		[CxvDataProperty( "lbtuLower_Lower_Property")]
 		public object lbtuLower_Lower { get { return GetValue(lbtuLower_Lower_Property); } }
 		/// <summary>
-		/// Cancel passes this field on to SMupdatepsd. The field is filled only when the psdname
-		/// getter below has run, and each read overwrites it with the current display name.
+		/// Cancel passes this field on to SMupdatepsd. The field is filled on open with the PSD's
+		/// display name, and each read of psdname overwrites it with the current display name.
 		/// </summary>
 		private string _psdname;
 		public string psdname 
@@ -241,7 +241,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				{ s = s1 + '.' + s; }
 				string Flowname = s;
 				string s2 = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
-				string v = s2;
+				string v = _psdname = s2;
 				// Mode 0 is used on open. Cancel uses mode 2 with the same stream name.
 				this.SMupdatepsd(Flowname, v, "STREAM", 0);
 				_unitChangeornot = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE","uom")); 
