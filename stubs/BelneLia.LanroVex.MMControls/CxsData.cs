@@ -25,8 +25,6 @@ namespace BelneLia.AspenCxs
 
         public CxsNode Parent { get; private set; }
 
-        public IReadOnlyList<CxsNode> Children => _children;
-
         /// <summary>
         /// The ids from the top of the tree joined by dots; the nameless root is left out.
         /// </summary>

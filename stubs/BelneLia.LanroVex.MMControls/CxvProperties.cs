@@ -14,22 +14,19 @@ namespace BelneLia.AspenCxs.CxsViewModel
     {
         private static readonly Dictionary<Type, List<CxvPropertyDeclaration>> Registered = new Dictionary<Type, List<CxvPropertyDeclaration>>();
 
-        private CxvPropertyDeclaration(string name, Type ownerType, CxvProperty property)
+        private CxvPropertyDeclaration(string name, CxvProperty property)
         {
             Name = name;
-            OwnerType = ownerType;
             Property = property;
         }
 
         public string Name { get; }
 
-        public Type OwnerType { get; }
-
         public CxvProperty Property { get; }
 
         public static CxvPropertyDeclaration Register(string name, Type ownerType, CxvProperty property)
         {
-            var declaration = new CxvPropertyDeclaration(name, ownerType, property);
+            var declaration = new CxvPropertyDeclaration(name, property);
             lock (Registered)
             {
                 if (!Registered.TryGetValue(ownerType, out List<CxvPropertyDeclaration> list))
@@ -427,10 +424,7 @@ namespace BelneLia.AspenCxs.CxsViewModel
     {
         public CxvDataPropertyAttribute(string declarationName)
         {
-            DeclarationName = declarationName;
         }
-
-        public string DeclarationName { get; }
     }
 
     /// <summary>
@@ -450,7 +444,14 @@ namespace BelneLia.AspenCxs.CxsViewModel
             _canExecutePath = canExecutePath;
         }
 
-        public event EventHandler CanExecuteChanged;
+        /// <summary>
+        /// WPF asks again whenever its command manager suggests it.
+        /// </summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
 
         public bool CanExecute(object parameter)
         {

@@ -128,8 +128,6 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
     {
         private CxvMultiMapProperty MultiMap => (CxvMultiMapProperty)Declaration.Property;
 
-        public IList<CxvMultiMapOption> Options => MultiMap.Options;
-
         public object Value
         {
             get
