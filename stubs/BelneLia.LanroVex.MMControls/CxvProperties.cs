@@ -49,9 +49,10 @@ namespace BelneLia.AspenCxs.CxsViewModel
                 RuntimeHelpers.RunClassConstructor(t.TypeHandle);
                 lock (Registered)
                 {
-                    if (Registered.TryGetValue(t, out List<CxvPropertyDeclaration> list) && list.Any(d => d.Name == name))
+                    CxvPropertyDeclaration found = Registered.TryGetValue(t, out List<CxvPropertyDeclaration> list) ? list.FirstOrDefault(d => d.Name == name) : null;
+                    if (found != null)
                     {
-                        return list.First(d => d.Name == name);
+                        return found;
                     }
                 }
             }
