@@ -33,10 +33,13 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
 
     /// <summary>
     /// Reads and writes the attribute DataAttribute (default "value") of the node at DataPath;
-    /// without a declaration it holds its own value.
+    /// without a DataAttribute, one exposed as a name reads the node's display_name, else its id,
+    /// and one exposed as a unit set reads its uom. Without a declaration it holds its own value.
     /// </summary>
     public class CxvVariableData : CxvPropertyData
     {
+        private static readonly CxvVariableTypeCode[] NameKinds = { CxvVariableTypeCode.Label, CxvVariableTypeCode.StringId, CxvVariableTypeCode.GridRowName, CxvVariableTypeCode.Text, CxvVariableTypeCode.TextEdit, CxvVariableTypeCode.TooltipLabel };
+
         private object _value;
 
         private CxvVariableProperty Variable => (CxvVariableProperty)Declaration.Property;
@@ -45,7 +48,15 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
         {
             get
             {
-                return Declaration == null ? _value : CxsConverter.First(Owner.ExpandDataPathAndGet(Variable.DataPath, Variable.DataAttribute ?? "value"));
+                if (Declaration == null)
+                {
+                    return _value;
+                }
+                if (Variable.DataAttribute == null && NameKinds.Contains(Variable.ExposeAs))
+                {
+                    return Read("display_name") ?? Read("id");
+                }
+                return Read(Variable.DataAttribute ?? (Variable.ExposeAs == CxvVariableTypeCode.UnitSet ? "uom" : "value"));
             }
             set
             {
@@ -63,6 +74,11 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
         public bool IsReadOnly { get; set; }
 
         public bool IsCalculated { get; set; }
+
+        private object Read(string attribute)
+        {
+            return CxsConverter.First(Owner.ExpandDataPathAndGet(Variable.DataPath, attribute));
+        }
 
         internal override void Attach(CxvViewModel owner, CxvPropertyDeclaration declaration)
         {

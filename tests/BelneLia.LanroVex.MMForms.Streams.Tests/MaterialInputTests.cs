@@ -32,6 +32,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Tests
             Assert.Equal(25.0, Value(viewModel.spcSpec1_var1));
             var rows = Items<MMMaterial_Input_Specif_ViewModel.grdComposition_GridData_ItemTemplate>(viewModel.grdComposition_GridData);
             Assert.Equal(new object[] { 60.0, 40.0 }, rows.Select(r => Value(r.txtValue_var1)));
+            Assert.Equal(new object[] { "WATER", "METHANOL" }, rows.Select(r => Value(r.txtXomponent_var1)));
             Assert.True(Enabled(viewModel.cmdRefTemp_var1));
 
             viewModel.cmdRefTemp_Command.Execute(null);
