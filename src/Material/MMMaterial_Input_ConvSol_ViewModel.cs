@@ -740,7 +740,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             {
                 var parameterValue = ResolveParameter("CONVSUBID");
 
-                if (CxsConverter.ValueToString(ResolveParameter("CONVSUBID")) != "") {
+                if (string.IsNullOrEmpty(CxsConverter.ValueToString(ResolveParameter("CONVSUBID")))) {
                     CxvSubstreamFilter filter = new CxvSubstreamFilter() { SubstreamType = CxvSubstreamFilter.eSubstreamType.CISolid };
                     filter.SetContainer(this);
                     string psdPath1 = "@main.Input.NPHASE";

@@ -1419,9 +1419,9 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             if (_needUpdateSubstream)
             {
                 ResolveParameter("NCSUBID");
-                // The default substream is chosen only when NCSUBID already resolves to something
-                // non-empty.
-                if (ValueToString(ResolveParameter("NCSUBID")) != "")
+                // The default substream is chosen only when NCSUBID does not yet resolve to
+                // anything.
+                if (string.IsNullOrEmpty(ValueToString(ResolveParameter("NCSUBID"))))
                 {
                     CxvDataFilter conFilter = new CxvSubstreamFilter()
                     {

@@ -251,21 +251,21 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				_type = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0.Input.TYPE","value")); 
 				_lower = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main0.Input.LOWER","value")); 
 				_upper = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main0.Input.UPPER","value"));
-				// A failed read is swallowed. Any bounds already copied stay in the arrays, and
-				// the rest remain 0.
+				// A failed read is swallowed. A row with no bound keeps null, which Cancel writes
+				// back as it was.
 				try
 				{
 					if (_intervals != null)
 					{
 						int intervalsValue = (int)_intervals; 
-						_lowers = new double[intervalsValue];
-						_uppers = new double[intervalsValue];
+						_lowers = new double?[intervalsValue];
+						_uppers = new double?[intervalsValue];
 						for (int i = 0; i < intervalsValue; i++)
 						{
 							// This indexes with "#" plus the row number, the same paths Cancel
 							// writes to.
-							_lowers[i] = (double)CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE.#" + i.ToString(), "value"));
-							_uppers[i] = (double)CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main0.Input.PARTICLESIZ2.#" + i.ToString(), "value"));
+							_lowers[i] = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE.#" + i.ToString(), "value"));
+							_uppers[i] = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main0.Input.PARTICLESIZ2.#" + i.ToString(), "value"));
 						}
 					}
 				}
@@ -285,8 +285,8 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		private int? _intervals;
 		private double? _lower;
 		private double? _upper;
-		private double[] _lowers;
-		private double[] _uppers;
+		private double?[] _lowers;
+		private double?[] _uppers;
 		#endregion
 	}
 }

@@ -52,6 +52,18 @@ namespace BelneLia.LanroVex.MMForms.Streams.Tests
             Assert.Equal(expected, Value(viewModel.mnbSubstream_target));
         }
 
+        [Fact]
+        public void SolidForms_KeepTheSubstreamTheyAreOpenedOn()
+        {
+            var convSol = SolidStream("CISolid");
+            PrepareSubstreams(convSol, "CNVSPEC2", "SOL1", "", "");
+            Assert.Equal("SOL2", Value(convSol.Open<MMMaterial_Input_ConvSol_ViewModel>(("CONVSUBID", "SOL2")).mnbSubstream_target));
+
+            var ncSolid = SolidStream("NonConvSolids");
+            PrepareSubstreams(ncSolid, "NCSPEC2", "SOL1", "", "");
+            Assert.Equal("SOL2", Value(ncSolid.Open<MMMaterial_Input_NCSolid_ViewModel>(("NCSUBID", "SOL2")).mnbSubstream_target));
+        }
+
         private static void PrepareSubstreams(TestStream stream, string completionNode, string incomplete, string withPsd, string withTemperature)
         {
             if (incomplete != "")
@@ -150,6 +162,21 @@ namespace BelneLia.LanroVex.MMForms.Streams.Tests
             Assert.Equal(new[] { "SMupdatepsd", "SMupdatepsd", "CloseForm", "UpdateAll" }, stream.Requests);
             Assert.Equal(new object[] { "S1", "PSD1", "STREAM", 0 }, stream.Host.Requests[0].Arguments);
             Assert.Equal(new object[] { "S1", "PSD1", "STREAM", 2 }, stream.Host.Requests[1].Arguments);
+        }
+
+        [Fact]
+        public void Stratt_CancelRestoresTheRowsAfterARowWithNoSizeBound()
+        {
+            var stream = StrattStream();
+            stream.Provider.Root.Set(Psd + ".Input.PARTICLESIZE.1", "value", "");
+            var viewModel = stream.Open<MMMaterial_Input_Stratt_ViewModel>(("main0", Psd));
+            var rows = Items<MMMaterial_Input_Stratt_ViewModel.grdAttribute_GridData_ItemTemplate>(viewModel.grdAttribute_GridData);
+
+            ((CxvVariableData)rows[1].lbtuLower_Lower).Value = 70.0;
+            viewModel.cmdCancel_Command.Execute(null);
+
+            Assert.Equal(50.0, stream.Provider.Find(Psd + ".Input.PARTICLESIZE.2").GetAttribute("value"));
+            Assert.Equal(100.0, stream.Provider.Find(Psd + ".Input.PARTICLESIZ2.2").GetAttribute("value"));
         }
 
         [Fact]
