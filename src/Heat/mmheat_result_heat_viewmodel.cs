@@ -161,8 +161,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Heat
                 string Label5Path = ExpandDataPath("@main.Stream Results.Table.#7");
                 string Label6Path = ExpandDataPath("@main.Stream Results.Table.#8");
 
-                // Must exist before the handler is attached and before Unload runs, since Unload
-                // uses it without a null check.
+                // Must exist before the handler is attached; Unload skips it while it is null.
                 _watch = CreateCxsWatch();
 
                 if (!string.IsNullOrEmpty(Label1Path))
@@ -216,9 +215,12 @@ namespace BelneLia.LanroVex.MMForms.Streams.Heat
         public override void Unload()
         {
             base.Unload();
-            _watch.ValuesChanged -= _watch_ValuesChanged;
-            _watch.Unload();
-            _watch = null;
+            if (_watch != null)
+            {
+                _watch.ValuesChanged -= _watch_ValuesChanged;
+                _watch.Unload();
+                _watch = null;
+            }
         }
 
         /// <summary>
