@@ -363,7 +363,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
         {
             // The Table node's value doubles as the "usable during a run" flag; a missing or
             // non-boolean value counts as false, so the form is disabled rather than throwing.
-            bool enableFormDuringSim = (bool)CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.Stream Results.Table", "value")).GetValueOrDefault(false);
+            bool enableFormDuringSim = CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.Stream Results.Table", "value")).GetValueOrDefault(false);
             if (IsSimulating)
             {
                 //when started simulation
