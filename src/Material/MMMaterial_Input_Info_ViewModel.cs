@@ -78,7 +78,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
         
         public object streamName_var {
             get {
-                return ((object)(this.GetValue(streamName_var_Property)));
+                return this.GetValue(streamName_var_Property);
             }
         }
         
@@ -137,13 +137,13 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
         
         public object fromValue_var {
             get {
-                return ((object)(this.GetValue(fromValue_var_Property)));
+                return this.GetValue(fromValue_var_Property);
             }
         }
         
         public object toValue_var {
             get {
-                return ((object)(this.GetValue(toValue_var_Property)));
+                return this.GetValue(toValue_var_Property);
             }
         }
         
@@ -167,7 +167,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
         
         public object descriptionInput_var {
             get {
-                return ((object)(this.GetValue(descriptionInput_var_Property)));
+                return this.GetValue(descriptionInput_var_Property);
             }
         }
         
@@ -183,7 +183,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
         
         public object reportOptions_var {
             get {
-                return ((object)(this.GetValue(reportOptions_varProperty)));
+                return this.GetValue(reportOptions_varProperty);
             }
         }
         
@@ -193,7 +193,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
         
         public object comments_var {
             get {
-                return ((object)(this.GetValue(comments_var_Property)));
+                return this.GetValue(comments_var_Property);
             }
         }
     }
