@@ -125,10 +125,10 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
                 // data.
                 if (typeVar != null && typeVar.Value != null && !string.IsNullOrEmpty(typeVar.Value.ToString())) {
                     // With an empty RecType the key becomes "rectype__" followed by the value.
-                    string localierCol1 = GetLocalizedCol1("rectype_" + RecType + "_" + typeVar.Value.ToString(), typeVar.Value.ToString());
+                    string localizedType = GetLocalizedCol1("rectype_" + RecType + "_" + typeVar.Value.ToString(), typeVar.Value.ToString());
                     // The translated type is returned as a new read-only value, so the view cannot
                     // edit the stored type through it.
-                    return new CxvManualVariableData{ Value = localierCol1, IsReadOnly = true, IsCalculated = false };
+                    return new CxvManualVariableData{ Value = localizedType, IsReadOnly = true, IsCalculated = false };
                 } else {
                     return typeVar;
                 }
