@@ -100,7 +100,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
         /// <summary>
         /// Match the option with 'ApwnRecTypeResource'
         /// </summary>
-        private string GetLocalizedCol1(string key, string defaultOptionValue) {
+        private string GetLocalizedOptionValue(string key, string defaultOptionValue) {
             string localizedOptionValue = string.Empty;
             if (!string.IsNullOrEmpty(key)) {
                 // Every character that is not a letter or digit becomes an underscore and the
@@ -125,7 +125,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material {
                 // data.
                 if (typeVar != null && typeVar.Value != null && !string.IsNullOrEmpty(typeVar.Value.ToString())) {
                     // With an empty RecType the key becomes "rectype__" followed by the value.
-                    string localizedType = GetLocalizedCol1("rectype_" + RecType + "_" + typeVar.Value.ToString(), typeVar.Value.ToString());
+                    string localizedType = GetLocalizedOptionValue("rectype_" + RecType + "_" + typeVar.Value.ToString(), typeVar.Value.ToString());
                     // The translated type is returned as a new read-only value, so the view cannot
                     // edit the stored type through it.
                     return new CxvManualVariableData{ Value = localizedType, IsReadOnly = true, IsCalculated = false };
