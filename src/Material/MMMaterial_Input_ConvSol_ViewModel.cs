@@ -735,16 +735,15 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             {
                 varOptDependencies = new CxvPropertyWatch();
             }
-            string psdId = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.PSDID.@CONVSUBID", "value", null, varOptDependencies));
+            ExpandDataPathAndGet("@main.Input.PSDID.@CONVSUBID", "value", null, varOptDependencies);
             if (_needUpdateSubstream)
             {
-                var parameterValue = ResolveParameter("CONVSUBID");
+                ResolveParameter("CONVSUBID");
 
                 if (string.IsNullOrEmpty(CxsConverter.ValueToString(ResolveParameter("CONVSUBID")))) {
                     CxvSubstreamFilter filter = new CxvSubstreamFilter() { SubstreamType = CxvSubstreamFilter.eSubstreamType.CISolid };
                     filter.SetContainer(this);
-                    string psdPath1 = "@main.Input.NPHASE";
-                    string[] subids1 = CxsConverter.ValueToStringArray(ExpandDataPathAndGet(psdPath1, "child_ids"));
+                    string[] subids1 = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.NPHASE", "child_ids"));
                     string firstSubid = "";
                     string psdSubid = "";
                     string solidTempSubid = "";

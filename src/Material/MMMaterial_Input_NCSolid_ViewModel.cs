@@ -1366,11 +1366,10 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             foreach (string path in new string[] { "@main.CC Nodes.NCSPEC2", "@main.CC Nodes.NCSPEC3",
                    "@main.CC Nodes.NCPSD", "@main.CC Nodes.NCVATTR", "@main.CC Nodes.PSPEC3" })
             {
-                string p = path + "." + id;
                 // Reads are registered on varOptDependencies, so a later change to a completion
                 // flag fires the watch handler. That handler does nothing once _needUpdateCombos
                 // is false.
-                if (ValueToString(ExpandDataPathAndGet(p, "value", null, varOptDependencies)) == "0")
+                if (ValueToString(ExpandDataPathAndGet(path + "." + id, "value", null, varOptDependencies)) == "0")
                 {
                     return false;
                 }
@@ -1413,8 +1412,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                 varOptDependencies = new CxvPropertyWatch();
 
             // This read exists to register PSDID with the watch before the substream is chosen.
-            // p_tempid itself is not used afterwards.
-            string p_tempid = ValueToString(ExpandDataPathAndGet("@main.Input.PSDID.@NCSUBID", "value", null, varOptDependencies));
+            ExpandDataPathAndGet("@main.Input.PSDID.@NCSUBID", "value", null, varOptDependencies);
 
             if (_needUpdateSubstream)
             {
@@ -1431,9 +1429,8 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                     // The filter needs this view model as its container before Allow can test ids
                     // against the model.
                     conFilter.SetContainer(this);
-                    string sSubs = "@main.Input.NPHASE";
 
-                    string[] ids = ValueToStringArray(ExpandDataPathAndGet(sSubs, "child_ids"));
+                    string[] ids = ValueToStringArray(ExpandDataPathAndGet("@main.Input.NPHASE", "child_ids"));
                     string defID = "";
                     string subsChanged = "";
                     string otherSubsChanged = "";
