@@ -536,7 +536,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                 {
                     // The handler is created once and cached, so the -= above removes the same
                     // delegate instance that += added.
-                    _varOptDependencies_PropertyDependencyChangedHandler = (e, h) =>
+                    _varOptDependencies_PropertyDependencyChangedHandler = (sender, args) =>
                         {
                             if (_needUpdateCombos)
                             {
@@ -743,28 +743,28 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                 if (string.IsNullOrEmpty(CxsConverter.ValueToString(ResolveParameter("CONVSUBID")))) {
                     CxvSubstreamFilter filter = new CxvSubstreamFilter() { SubstreamType = CxvSubstreamFilter.eSubstreamType.CISolid };
                     filter.SetContainer(this);
-                    string[] subids1 = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.NPHASE", "child_ids"));
+                    string[] ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.NPHASE", "child_ids"));
                     string firstSubid = "";
                     string psdSubid = "";
                     string solidTempSubid = "";
-                    bool areCompleteSubstreams = false;
-                    if (subids1 != null)
+                    bool stoppedOnIncomplete = false;
+                    if (ids != null)
                     {
-                        for (int substreamIndex = 1; substreamIndex < subids1.Length; substreamIndex++)
+                        for (int substreamIndex = 1; substreamIndex < ids.Length; substreamIndex++)
                         {
-                            if (filter.Allow(subids1[substreamIndex]))
+                            if (filter.Allow(ids[substreamIndex]))
                             {
                                 if (firstSubid == "")
                                 {
-                                    firstSubid = subids1[substreamIndex];
+                                    firstSubid = ids[substreamIndex];
                                 }
-                                ResolveUpdateParameter("CONVSUBID", subids1[substreamIndex]);
+                                ResolveUpdateParameter("CONVSUBID", ids[substreamIndex]);
                                 // When a substream is incomplete the scan stops. CONVSUBID then
                                 // stays on that substream, because the fallback selection below is
                                 // skipped.
-                                if (!IsSubstreamComplete(subids1[substreamIndex]))
+                                if (!IsSubstreamComplete(ids[substreamIndex]))
                                 {
-                                    areCompleteSubstreams = true;
+                                    stoppedOnIncomplete = true;
                                     break;
                                 }
                                 // The first allowed substream that has a PSD ID is kept.
@@ -773,11 +773,11 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                                 // that did not win the PSD slot.
                                 if (CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.PSDID.@CONVSUBID", "value", null, varOptDependencies)) != "" && psdSubid == "")
                                 {
-                                    psdSubid = subids1[substreamIndex];
+                                    psdSubid = ids[substreamIndex];
                                 }
                                 else if (CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.TEMP.@CONVSUBID", "value", null, varOptDependencies)) != "")
                                 {
-                                    solidTempSubid = subids1[substreamIndex];
+                                    solidTempSubid = ids[substreamIndex];
                                 }
                             }
                             
@@ -785,7 +785,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                         // When every allowed substream is complete, the preferred one is chosen in
                         // this order: one with a PSD ID, then one with a temperature, then the
                         // first allowed one.
-                        if (!areCompleteSubstreams)
+                        if (!stoppedOnIncomplete)
                         {
                             if (psdSubid != "")
                             {

@@ -408,7 +408,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 			get
 			{
 				if (_varOptDependencies_PropertyDependencyChangedHandler == null)
-					_varOptDependencies_PropertyDependencyChangedHandler = new EventHandler((e, h) => 
+					_varOptDependencies_PropertyDependencyChangedHandler = new EventHandler((sender, args) => 
 					{
 						// Skipped while OnSubPropertyDataChanged is writing MIXED_SPEC itself, see
 						// _needUpdateCombos.
@@ -463,12 +463,12 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 			// These only ever turn the expander flags on, never off. They write the backing fields
 			// directly, so no ExpandPSD or ExpandCompAttr change notification is raised here. A
 			// null or false node value leaves the flag unchanged.
-			bool? pSD = CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.PSD12", "value"));
-			if (pSD.HasValue && pSD.Value)
+			bool? isExpandPSD = CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.PSD12", "value"));
+			if (isExpandPSD.HasValue && isExpandPSD.Value)
 				_ExpandPSD = true;
 			
-			bool? aTTR = CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.CMP1.#1", "value"));
-			if (aTTR.HasValue && aTTR.Value)
+			bool? isExpandCompAttr = CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.CMP1.#1", "value"));
+			if (isExpandCompAttr.HasValue && isExpandCompAttr.Value)
 				_ExpandCompAttr = true;
 			
 			// An empty watch is dropped rather than subscribed, so the next call builds a new one.

@@ -1385,7 +1385,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                 if (_varOptDependencies_PropertyDependencyChangedHandler == null)
                 {
                     _varOptDependencies_PropertyDependencyChangedHandler = new EventHandler(
-                        delegate(object e, EventArgs h)
+                        delegate(object sender, EventArgs args)
                         {
                             // After the first successful choice this handler does nothing, so the
                             // user's later substream selection is not overridden.
@@ -1421,35 +1421,35 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                 // anything.
                 if (string.IsNullOrEmpty(ValueToString(ResolveParameter("NCSUBID"))))
                 {
-                    CxvDataFilter conFilter = new CxvSubstreamFilter()
+                    CxvDataFilter filter = new CxvSubstreamFilter()
                     {
                         SubstreamType = CxvSubstreamFilter.eSubstreamType.NonConvSolids
                     };
 
                     // The filter needs this view model as its container before Allow can test ids
                     // against the model.
-                    conFilter.SetContainer(this);
+                    filter.SetContainer(this);
 
                     string[] ids = ValueToStringArray(ExpandDataPathAndGet("@main.Input.NPHASE", "child_ids"));
-                    string defID = "";
-                    string subsChanged = "";
-                    string otherSubsChanged = "";
+                    string firstSubid = "";
+                    string psdSubid = "";
+                    string solidTempSubid = "";
 
-                    bool showUpdating = false;
+                    bool stoppedOnIncomplete = false;
                     if (ids != null)
                     {
                         // Index 0 of the child ids is a blank substream, so the scan starts at 1.
-                        // An ids array of length 0 or 1 leaves defID empty, and NCSUBID is then
+                        // An ids array of length 0 or 1 leaves firstSubid empty; NCSUBID is then
                         // set to "" unless the scan stopped early.
                         for (int i = 1; i < ids.Length; i++)  // first value is blank substream -- do not use
                         {
                             // test if a substreams gets added, indeed a different set of substreams will be added
                             // for each different type of application, mixed /non-conv solids
-                            if (conFilter.Allow(ids[i]))
+                            if (filter.Allow(ids[i]))
                             {
-                                if (defID == "")
+                                if (firstSubid == "")
                                 {
-                                    defID = ids[i];
+                                    firstSubid = ids[i];
                                 }
 
                                 ResolveUpdateParameter("NCSUBID", ids[i]);
@@ -1459,49 +1459,49 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
                                 // choice below is skipped.
                                 if (!IsSubstreamComplete(ids[i]))
                                 {
-                                    showUpdating = true;
+                                    stoppedOnIncomplete = true;
                                     break;
                                 }
                                 else
                                 {
                                     // The first complete substream that already has a PSD ID wins
                                     // over one that only has a temperature. Later substreams with
-                                    // a PSD ID do not replace it, because subsChanged is already
+                                    // a PSD ID do not replace it, because psdSubid is already
                                     // set.
-                                    if (ValueToString(ExpandDataPathAndGet("@main.Input.PSDID.@NCSUBID", "value", null, varOptDependencies)) != "" && subsChanged == "")
+                                    if (ValueToString(ExpandDataPathAndGet("@main.Input.PSDID.@NCSUBID", "value", null, varOptDependencies)) != "" && psdSubid == "")
                                     {
-                                        subsChanged = ids[i];
+                                        psdSubid = ids[i];
                                     }
                                     else
                                     {
                                         if (ValueToString(ExpandDataPathAndGet("@main.Input.TEMP.@NCSUBID", "value", null, varOptDependencies)) != "")
                                         {
-                                            // Unlike subsChanged, this is overwritten on each
+                                            // Unlike psdSubid, this is overwritten on each
                                             // match, so the last complete substream with a
                                             // temperature is kept and not the first.
-                                            otherSubsChanged = ids[i];
+                                            solidTempSubid = ids[i];
                                         }
                                     }
                                 }
                             }
                         }
                         // The order of preference is: a substream with a PSD ID, then one with a
-                        // temperature, then the first allowed substream in defID.
-                        if (!showUpdating)
+                        // temperature, then the first allowed substream in firstSubid.
+                        if (!stoppedOnIncomplete)
                         {
-                            if (subsChanged != "")
+                            if (psdSubid != "")
                             {
-                                ResolveUpdateParameter("NCSUBID", subsChanged);
+                                ResolveUpdateParameter("NCSUBID", psdSubid);
                             }
                             else
                             {
-                                if (otherSubsChanged != "")
+                                if (solidTempSubid != "")
                                 {
-                                    ResolveUpdateParameter("NCSUBID", otherSubsChanged);
+                                    ResolveUpdateParameter("NCSUBID", solidTempSubid);
                                 }
                                 else
                                 {
-                                    ResolveUpdateParameter("NCSUBID", defID);
+                                    ResolveUpdateParameter("NCSUBID", firstSubid);
                                 }
                             }
                         }
@@ -1516,13 +1516,13 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             // These flags are only ever set to true here. A node that later reads false does not
             // collapse an expander the user opened. To clear them, use the ExpandPSD or
             // ExpandCompAttr setter.
-            bool? p_111 = ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.NCPSD1.@NCSUBID", "value"));
-            if (p_111 != null && p_111 == true)
+            bool? isExpandPSD = ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.NCPSD1.@NCSUBID", "value"));
+            if (isExpandPSD != null && isExpandPSD == true)
             {
                 _ExpandPSD = true;
             }
-            bool? p_2027 = ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.CMP1.@NCSUBID", "value"));
-            if (p_2027 != null && p_2027 == true)
+            bool? isExpandCompAttr = ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.CMP1.@NCSUBID", "value"));
+            if (isExpandCompAttr != null && isExpandCompAttr == true)
             {
                 _ExpandCompAttr = true;
             }
