@@ -346,16 +346,16 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 
         private void cmdCreateWtFrac_CommandExecute(object parameter)
         {
-            string toBlockName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main", "display_name"));
-            string container = CxsConverter.ValueToString(ExpandDataPathAndGet("@main", "container"));
-            // A block inside a container is addressed as "container.block", for example container
-            // "H1" and block "B2" give "H1.B2".
-            if(container != "") 
+            string displayName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main", "display_name"));
+            string containerName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main", "container"));
+            // A stream inside a container is addressed as "container.stream", for example container
+            // "H1" and stream "S1" give "H1.S1".
+            if(containerName != "") 
             {
-                toBlockName = container + "." + toBlockName;
+                displayName = containerName + "." + displayName;
             }
             string subid = CxsConverter.ValueToString(this.ResolveViewPropertyPath("mnbSubstream_target.Value"));
-            MmgExtensions.SMcreatwtfrac(this, toBlockName, subid, "STREAM");
+            MmgExtensions.SMcreatwtfrac(this, displayName, subid, "STREAM");
             // The data cache is refreshed after the weight fractions are created, so the plot
             // below reads the new SUBSATT values.
             ResolvedCxsProvider.UpdateDataCache();
@@ -363,17 +363,17 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             // For example, a main path of "X" and substream "CISOLID" give
             // "X.Input.SUBSATT.CISOLID".
             plotDataPath = plotDataPath + ".Input.SUBSATT." + subid;
-            string caption = toBlockName + " Inlet PSD Curve";
-            DisplayPlotWizardEventArgs args = new DisplayPlotWizardEventArgs(null, "PSD", caption, plotDataPath, "WpfPLDISCURVES.RibbonPlotWizardMgr", null, null, true);
-            DisplayPlotWizard(args);
+            string title = displayName + " Inlet PSD Curve";
+            DisplayPlotWizardEventArgs eventArg = new DisplayPlotWizardEventArgs(null, "PSD", title, plotDataPath, "WpfPLDISCURVES.RibbonPlotWizardMgr", null, null, true);
+            DisplayPlotWizard(eventArg);
         }
         private void cmdEdit_CommandExecute(object parameter)
         {
             // The selected PSD ID becomes the last segment of the Subs-Attr path handed to the
             // attribute form as its main0 root.
-            string dataPath = CxsConverter.ValueToString(this.ResolveViewPropertyPath("psdCBox_var1.Value"));
+            string psdName = CxsConverter.ValueToString(this.ResolveViewPropertyPath("psdCBox_var1.Value"));
             DisplayFormEventArgs displayEventArg = new DisplayFormEventArgs() { FormProgId = "MMMaterial.MMMaterial_Input_Stratt", LegacyFlags = 0, ShowPrompts = true, ShortName = ApwnResources.MMMaterial_Input_Stratt_Title, CompleteDataPaths = new[] { "@main0.CC Nodes.MN1" } };
-            displayEventArg.Parameters.Add("main0", "Top.appModelV8.Setup.Stream-Class.Subs-Attr." + dataPath);
+            displayEventArg.Parameters.Add("main0", "Top.appModelV8.Setup.Stream-Class.Subs-Attr." + psdName);
             DisplayForm(displayEventArg);
         }
         #endregion

@@ -630,21 +630,21 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 			// "H1.S1" and the plot title "H1.S1 Inlet PSD Curve".
 			if (containerName != "")
 				displayName = containerName + "." + displayName;
-			string subStreamName = CxsConverter.ValueToString(this.ResolveViewPropertyPath("mnbSubstream_target.Value"));
+			string subid = CxsConverter.ValueToString(this.ResolveViewPropertyPath("mnbSubstream_target.Value"));
 			
-			this.SMcreatwtfrac(displayName, subStreamName, "STREAM");
+			this.SMcreatwtfrac(displayName, subid, "STREAM");
 			// Refreshes the cache so the plot wizard reads the data just created instead of stale
 			// values.
 			ResolvedCxsProvider.UpdateDataCache();
 			
-			string droppedContentPath = ExpandDataPath("@main");
+			string plotDataPath = ExpandDataPath("@main");
 			// Points the plot at the SUBSATT node of the current substream under this stream's
 			// expanded path.
-			droppedContentPath = droppedContentPath + ".Input.SUBSATT." + subStreamName;
+			plotDataPath = plotDataPath + ".Input.SUBSATT." + subid;
 			
-			string plwTitle = displayName + " Inlet PSD Curve";
-			DisplayPlotWizardEventArgs displayWizArgs = new DisplayPlotWizardEventArgs(null, "PSD", plwTitle, droppedContentPath, "WpfPLDISCURVES.RibbonPlotWizardMgr", null, null, true);
-			DisplayPlotWizard(displayWizArgs);
+			string title = displayName + " Inlet PSD Curve";
+			DisplayPlotWizardEventArgs eventArg = new DisplayPlotWizardEventArgs(null, "PSD", title, plotDataPath, "WpfPLDISCURVES.RibbonPlotWizardMgr", null, null, true);
+			DisplayPlotWizard(eventArg);
 		}
 		/// <summary>
 		/// The label and its fields share the PSD4 test, so they appear and disappear together.

@@ -866,26 +866,26 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
             // Builds the qualified stream name as "container.display_name" when the stream sits
             // inside a container, otherwise display_name alone. Example: container "H1" and name
             // "S1" give "H1.S1".
-            string substreamName = ValueToString(ExpandDataPathAndGet("@main", "display_name"));
+            string displayName = ValueToString(ExpandDataPathAndGet("@main", "display_name"));
             string containerName = ValueToString(ExpandDataPathAndGet("@main", "container"));
             if (containerName != "")
             {
-                substreamName = containerName + "." + substreamName;
+                displayName = containerName + "." + displayName;
             }
-            string subID = ValueToString(this.ResolveViewPropertyPath("mnbSubstream_target.Value"));
+            string subid = ValueToString(this.ResolveViewPropertyPath("mnbSubstream_target.Value"));
             // The weight fractions are created first, then the data cache is refreshed, so the
             // plot opened below reads the new SUBSATT values and not stale cached ones.
-            this.SMcreatwtfrac(substreamName, subID, "STREAM");
+            this.SMcreatwtfrac(displayName, subid, "STREAM");
             this.ResolvedCxsProvider.UpdateDataCache();
-            string dataPath = this.ExpandDataPath("@main");
+            string plotDataPath = this.ExpandDataPath("@main");
             // The plot is bound to the SUBSATT node of the selected substream. With an empty
-            // subID, the path ends with a trailing dot.
-            dataPath = dataPath + ".Input.SUBSATT." + subID;
-            string strTitle = substreamName + " Inlet PSD Curve";
+            // subid, the path ends with a trailing dot.
+            plotDataPath = plotDataPath + ".Input.SUBSATT." + subid;
+            string title = displayName + " Inlet PSD Curve";
             var eventArg = new DisplayPlotWizardEventArgs(plotWizardProgID:null,
                                                             varType: "PSD",
-                                                            strTitle:strTitle,
-                                                            dataPath: dataPath,
+                                                            strTitle:title,
+                                                            dataPath: plotDataPath,
                                                             dataProvider:"WpfPLDISCURVES.RibbonPlotWizardMgr",
                                                             arlist: null,
                                                             configurationName: null,
