@@ -94,20 +94,11 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		/// </summary>
 		private void cmdCreateMesh_CommandExecute(object parameter)
 		{
-			String s, s1,s2, s3, s4;
-			s = ExpandDataPath("@main0");
-			s1 = s + ".Input.GMESH";
-			s2 = "value";
-			s3 = null;
-			s4 = "YES";
+			String psdPath = ExpandDataPath("@main0");
 			// The third argument is null in every BatchSet and BatchRequest call on this page.
-			ResolvedCxsProvider.BatchSet(s1, s2, s3, s4);
+			ResolvedCxsProvider.BatchSet(psdPath + ".Input.GMESH", "value", null, "YES");
 			ResolvedCxsProvider.UpdateDataCache();
-			s1 = s + ".Input.GMESH";
-			s2 = "value";
-			s3 = null;
-			s4 = "NO";
-			ResolvedCxsProvider.BatchSet(s1, s2, s3, s4);
+			ResolvedCxsProvider.BatchSet(psdPath + ".Input.GMESH", "value", null, "NO");
 		}
 		public static readonly CxvPropertyDeclaration cmdCreateMesh_var1_Property = CxvPropertyDeclaration.Register( "cmdCreateMesh_var1", typeof(MMMaterial_Input_Stratt_ViewModel), new CxvCmdButtonProperty() { IsEnabledCondition = new CxvLogicalTest() { DataPath = "@main0.CC Nodes.CMESH" } }); 
 		[CxvDataProperty( "cmdCreateMesh_var1_Property")]
