@@ -127,12 +127,12 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		/// </summary>
 		private void cmdUpdatePSD_CommandExecute(object parameter)
 		{
-			string s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","display_name"));
-			string s1 = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
+			string streamName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","display_name"));
+			string container = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
 			// An empty container leaves the bare name. For example, container "H" and name "B1"
 			// give "H.B1".
-			if (s1 != "")
-			{ s = s1 + '.' + s; }
+			if (container != "")
+			{ streamName = container + '.' + streamName; }
 			CloseForm();
 			UpdateAll();
 		}
@@ -157,12 +157,11 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		/// </summary>
 		private void cmdCancel_CommandExecute(object parameter)
 		{
-			string s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","display_name"));
-			string s1 = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
-			if (s1 != "")
-			{ s = s1 + '.' + s; }
-			string Flowname = s;
-			this.SMupdatepsd(Flowname, _psdname, "STREAM", 2);
+			string streamName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","display_name"));
+			string container = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
+			if (container != "")
+			{ streamName = container + '.' + streamName; }
+			this.SMupdatepsd(streamName, _psdname, "STREAM", 2);
 			// Units are written back before LOWER and UPPER. This way the saved numbers land in
 			// the unit they were read in.
 			ExpandDataPathAndSet("@main0.Input.TYPE", "value", _type); 
@@ -226,15 +225,14 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		{
 			if ((this.IsInitialUpdate == true))
 			{
-				string s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","display_name"));
-				string s1 = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
-				if (s1 != "")
-				{ s = s1 + '.' + s; }
-				string Flowname = s;
+				string streamName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","display_name"));
+				string container = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
+				if (container != "")
+				{ streamName = container + '.' + streamName; }
 				string s2 = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
 				string v = _psdname = s2;
 				// Mode 0 is used on open. Cancel uses mode 2 with the same stream name.
-				this.SMupdatepsd(Flowname, v, "STREAM", 0);
+				this.SMupdatepsd(streamName, v, "STREAM", 0);
 				_unitChangeornot = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE","uom")); 
 				// ValueToInt32 and ValueToDouble results are kept as nullable. A null interval
 				// count skips the per-row snapshot.
