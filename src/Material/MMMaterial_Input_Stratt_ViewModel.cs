@@ -37,8 +37,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		public string psdname 
 		{
 			get { 
-				string v = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
-				_psdname = v;
+				_psdname = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
 				return _psdname; 
 			}
 		}
@@ -229,10 +228,9 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				string container = CxsConverter.ValueToString(ExpandDataPathAndGet("@main","container"));
 				if (container != "")
 				{ streamName = container + '.' + streamName; }
-				string s2 = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
-				string v = _psdname = s2;
+				_psdname = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
 				// Mode 0 is used on open. Cancel uses mode 2 with the same stream name.
-				this.SMupdatepsd(streamName, v, "STREAM", 0);
+				this.SMupdatepsd(streamName, _psdname, "STREAM", 0);
 				_unitChangeornot = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE","uom")); 
 				// ValueToInt32 and ValueToDouble results are kept as nullable. A null interval
 				// count skips the per-row snapshot.
