@@ -164,10 +164,10 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 			// Units are written back before LOWER and UPPER. This way the saved numbers land in
 			// the unit they were read in.
 			ExpandDataPathAndSet("@main0.Input.TYPE", "value", _type); 
-        	ExpandDataPathAndSet("@main0.Input.PARTICLESIZE", "uom", _unitChangeornot); 
-        	ExpandDataPathAndSet("@main0.Input.PARTICLESIZ2", "uom", _unitChangeornot); 
-        	ExpandDataPathAndSet("@main0.Input.LOWER", "uom", _unitChangeornot); 
-        	ExpandDataPathAndSet("@main0.Input.UPPER", "uom", _unitChangeornot); 
+        	ExpandDataPathAndSet("@main0.Input.PARTICLESIZE", "uom", _sizeUnit); 
+        	ExpandDataPathAndSet("@main0.Input.PARTICLESIZ2", "uom", _sizeUnit); 
+        	ExpandDataPathAndSet("@main0.Input.LOWER", "uom", _sizeUnit); 
+        	ExpandDataPathAndSet("@main0.Input.UPPER", "uom", _sizeUnit); 
         	ExpandDataPathAndSet("@main0.Input.LOWER", "value", _lower); 
         	ExpandDataPathAndSet("@main0.Input.UPPER", "value", _upper); 
         	// When _intervals is null, the count is still written but no per-row bounds are
@@ -231,7 +231,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				_psdname = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0","display_name"));
 				// Mode 0 is used on open. Cancel uses mode 2 with the same stream name.
 				this.SMupdatepsd(streamName, _psdname, "STREAM", 0);
-				_unitChangeornot = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE","uom")); 
+				_sizeUnit = CxsConverter.ValueToString(ExpandDataPathAndGet("@main0.Input.PARTICLESIZE","uom")); 
 				// ValueToInt32 and ValueToDouble results are kept as nullable. A null interval
 				// count skips the per-row snapshot.
 				_intervals = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main0.Input.INTERVALS","value")); 
@@ -267,7 +267,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		/// These fields hold the values read on the initial update and are used only by Cancel. The
 		/// unit is read from PARTICLESIZE alone and applied to all four size paths.
 		/// </summary>
-		private string _unitChangeornot;
+		private string _sizeUnit;
 		private string _type;
 		private int? _intervals;
 		private double? _lower;
