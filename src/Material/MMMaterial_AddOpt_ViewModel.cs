@@ -44,7 +44,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		/// </summary>
 		public Object lbtuTempTol_var1
 		{ 
-			get{return(Object) GetValue(lbtuTempTol_var1_Property); }
+			get{return GetValue(lbtuTempTol_var1_Property); }
 		}
 		/// <summary>
 		/// The VFRAC node gates this field and the next one, so both vapor-fraction tolerances are
@@ -53,12 +53,12 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		public static readonly CxvPropertyDeclaration MMLBUText3_var1_Property = CxvPropertyDeclaration.Register("MMLBUText3_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.VFRAC_TOL",IsEnabledCondition = new CxvLogicalTest{DataPath="@main.CC Nodes.VFRAC" } });
 		public Object MMLBUText3_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText3_var1_Property); }
+			get{return GetValue(MMLBUText3_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMLBUText4_var1_Property = CxvPropertyDeclaration.Register("MMLBUText4_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.VFRACX_TOL",IsEnabledCondition = new CxvLogicalTest{DataPath="@main.CC Nodes.VFRAC" } });
 		public Object MMLBUText4_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText4_var1_Property); }
+			get{return GetValue(MMLBUText4_var1_Property); }
 		}
 		/// <summary>
 		/// This field is gated by the SFRC node, not by VFRAC.
@@ -66,12 +66,12 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		public static readonly CxvPropertyDeclaration MMLBUText5_var1_Property = CxvPropertyDeclaration.Register("MMLBUText5_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.SFRAC_TOL",IsEnabledCondition = new CxvLogicalTest{DataPath="@main.CC Nodes.SFRC" } });
 		public Object MMLBUText5_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText5_var1_Property); }
+			get{return GetValue(MMLBUText5_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMLBUText6_var1_Property = CxvPropertyDeclaration.Register("MMLBUText6_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.COMP_TOL" });
 		public Object MMLBUText6_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText6_var1_Property); }
+			get{return GetValue(MMLBUText6_var1_Property); }
 		}
 		/// <summary>
 		/// In each MultiMap, an option's Value is only the combo box's identifier for that choice.
@@ -88,7 +88,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox11_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox11_MultiMap_Property); }
+			get{return GetValue(MMComboBox11_MultiMap_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMComboBox9_MultiMap_Property = CxvPropertyDeclaration.Register("MMComboBox9_MultiMap", typeof (MMMaterial_AddOpt_ViewModel),new CxvMultiMapProperty { Variables = { new CxvMultiMapVariable { Name="MMComboBox9_var1", DataPath="@main.Input.PASS_THROUGH" } },
 				Options = { new CxvMultiMapOption { Display ="Yes", DisplayResourceKey ="MMMaterial_AddOpt_ViewModel__CxvMultiMapOption_Display_Yes_1", Value ="MMComboBox9_MultiMapOption_1"
@@ -99,17 +99,17 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox9_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox9_MultiMap_Property); }
+			get{return GetValue(MMComboBox9_MultiMap_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.NEG_COMP_CHK" });
 		public Object MMLBUText1_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText1_var1_Property); }
+			get{return GetValue(MMLBUText1_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMLBUText2_var1_Property = CxvPropertyDeclaration.Register("MMLBUText2_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.NEG_FLOW_CHK" });
 		public Object MMLBUText2_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText2_var1_Property); }
+			get{return GetValue(MMLBUText2_var1_Property); }
 		}
 		/// <summary>
 		/// The display labels differ from the stored keywords: "RT-Opt 10.0" stores MOLEFRAC and
@@ -131,7 +131,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox4_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox4_MultiMap_Property); }
+			get{return GetValue(MMComboBox4_MultiMap_Property); }
 		}
 		/// <summary>
 		/// The Update variants write their own keywords, UPDATE-ANALY and UPDATE-NUMER. They are
@@ -152,7 +152,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox1_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox1_MultiMap_Property); }
+			get{return GetValue(MMComboBox1_MultiMap_Property); }
 		}
 		/// <summary>
 		/// Each of the five choices writes one keyword to SOLVE_METHOD. The three Open choices
@@ -177,7 +177,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox2_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox2_MultiMap_Property); }
+			get{return GetValue(MMComboBox2_MultiMap_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMComboBox17_MultiMap_Property = CxvPropertyDeclaration.Register("MMComboBox17_MultiMap", typeof (MMMaterial_AddOpt_ViewModel),new CxvMultiMapProperty { Variables = { new CxvMultiMapVariable { Name="MMComboBox17_var1", DataPath="@main.Input.AUTO_PHASE" } },
 				Options = { new CxvMultiMapOption { Display ="Yes", DisplayResourceKey ="MMMaterial_AddOpt_ViewModel__CxvMultiMapOption_Display_Yes_2", Value ="MMComboBox17_MultiMapOption_1"
@@ -188,7 +188,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox17_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox17_MultiMap_Property); }
+			get{return GetValue(MMComboBox17_MultiMap_Property); }
 		}
 		/// <summary>
 		/// AUTO_PHASE_T is a plain value with no enabling condition, so it stays editable whatever
@@ -197,7 +197,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		public static readonly CxvPropertyDeclaration MMLBUText10_var1_Property = CxvPropertyDeclaration.Register("MMLBUText10_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty  { DataPath="@main.Input.AUTO_PHASE_T" });
 		public Object MMLBUText10_var1
 		{ 
-			get{return(Object) GetValue(MMLBUText10_var1_Property); }
+			get{return GetValue(MMLBUText10_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMComboBox10_MultiMap_Property = CxvPropertyDeclaration.Register("MMComboBox10_MultiMap", typeof (MMMaterial_AddOpt_ViewModel),new CxvMultiMapProperty { Variables = { new CxvMultiMapVariable { Name="MMComboBox10_var1", DataPath="@main.Input.FLASH_FORM" } },
 				Options = { new CxvMultiMapOption { Display ="PML", DisplayResourceKey ="MMMaterial_AddOpt_ViewModel__CxvMultiMapOption_Display_PML", Value ="MMComboBox10_MultiMapOption_1"
@@ -208,7 +208,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox10_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox10_MultiMap_Property); }
+			get{return GetValue(MMComboBox10_MultiMap_Property); }
 		}
 		/// <summary>
 		/// The L2CP1 node gates this mode list and the component list below it, so the two are
@@ -226,7 +226,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				},IsEnabledCondition = new CxvLogicalTest{DataPath="@main.CC Nodes.L2CP1" } });
 		public Object MMComboBox12_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox12_MultiMap_Property); }
+			get{return GetValue(MMComboBox12_MultiMap_Property); }
 		}
 		/// <summary>
 		/// ControlEnum exposes the variable as a choice list. Its choices come from the bound
@@ -235,7 +235,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		public static readonly CxvPropertyDeclaration MMComboBox13_var1_Property = CxvPropertyDeclaration.Register("MMComboBox13_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty {  ExposeAs = CxvVariableTypeCode.ControlEnum , DataPath="@main.Input.EO_L2_COMP",IsEnabledCondition = new CxvLogicalTest{DataPath="@main.CC Nodes.L2CP1"} });
 		public Object MMComboBox13_var1
 		{ 
-			get{return(Object) GetValue(MMComboBox13_var1_Property); }
+			get{return GetValue(MMComboBox13_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMComboBox8_MultiMap_Property = CxvPropertyDeclaration.Register("MMComboBox8_MultiMap", typeof (MMMaterial_AddOpt_ViewModel),new CxvMultiMapProperty { Variables = { new CxvMultiMapVariable { Name="MMComboBox8_var1", DataPath="@main.Input.CHECK_FREE_W" } },
 				Options = { new CxvMultiMapOption { Display ="Yes", DisplayResourceKey ="MMMaterial_AddOpt_ViewModel__CxvMultiMapOption_Display_Yes_3", Value ="MMComboBox8_MultiMapOption_1"
@@ -246,7 +246,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				}});
 		public Object MMComboBox8_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox8_MultiMap_Property); }
+			get{return GetValue(MMComboBox8_MultiMap_Property); }
 		}
 		/// <summary>
 		/// The heavy key, the light key and the dependent components that follow are all
@@ -255,17 +255,17 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 		public static readonly CxvPropertyDeclaration MMComboBox6_var1_Property = CxvPropertyDeclaration.Register("MMComboBox6_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty {  ExposeAs = CxvVariableTypeCode.ControlEnum , DataPath="@main.Input.EO_HEAVY_KEY" });
 		public Object MMComboBox6_var1
 		{ 
-			get{return(Object) GetValue(MMComboBox6_var1_Property); }
+			get{return GetValue(MMComboBox6_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMComboBox5_var1_Property = CxvPropertyDeclaration.Register("MMComboBox5_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty {  ExposeAs = CxvVariableTypeCode.ControlEnum , DataPath="@main.Input.EO_LIGHT_KEY" });
 		public Object MMComboBox5_var1
 		{ 
-			get{return(Object) GetValue(MMComboBox5_var1_Property); }
+			get{return GetValue(MMComboBox5_var1_Property); }
 		}
 		public static readonly CxvPropertyDeclaration MMComboBox3_var1_Property = CxvPropertyDeclaration.Register("MMComboBox3_var1", typeof (MMMaterial_AddOpt_ViewModel),new CxvVariableProperty {  ExposeAs = CxvVariableTypeCode.ControlEnum , DataPath="@main.Input.EO_DEP_COMPS" });
 		public Object MMComboBox3_var1
 		{ 
-			get{return(Object) GetValue(MMComboBox3_var1_Property); }
+			get{return GetValue(MMComboBox3_var1_Property); }
 		}
 		/// <summary>
 		/// The SPAR node gates this list. Each label names what it covers, while the stored
@@ -284,7 +284,7 @@ namespace BelneLia.LanroVex.MMForms.Streams.Material
 				},IsEnabledCondition = new CxvLogicalTest{DataPath="@main.CC Nodes.SPAR" } });
 		public Object MMComboBox7_MultiMap
 		{ 
-			get{return(Object) GetValue(MMComboBox7_MultiMap_Property); }
+			get{return GetValue(MMComboBox7_MultiMap_Property); }
 		}
 		#endregion
 		/// <summary>
